@@ -1,0 +1,29 @@
+/*
+ * Base class for reports. It holds progress fields (instance id, percentage, and complete and
+ * spinner flags) and exposes ReportFile, which is read by reflection.
+ */
+using System.Reflection;
+
+namespace Talrenia.TelerikReporting.Reports;
+
+public abstract class ReportBase
+{
+    // Progress tracking
+    public string InstanceId { get; set; }
+    public decimal ProgressPercentage { get; set; }
+    public bool ProgressComplete { get; set; }
+    public bool ProgressSpinner { get; set; }
+
+    // Report file taken from the concrete report's [Report(ReportFile=...)] attribute.
+    public string ReportFile
+    {
+        get
+        {
+            // GetType() returns the concrete subclass. The attribute is not inherited, so each
+            // subclass must carry its own Report attribute, or reportAttribute is null and the
+            // next line throws.
+            var reportAttribute = GetType().GetCustomAttribute<ReportAttribute>() as ReportAttribute;
+            return reportAttribute.ReportFile;
+        }
+    }
+}
