@@ -24,10 +24,22 @@ public class ReportTests
     {
     }
 
+    private class MonthlySalesReport : SalesReport
+    {
+    }
+
+    [Report(ReportFile = "Stock.trdp")]
+    [Report(ReportFile = "StockByRegion.trdp")]
+    private class StockReport : ReportBase
+    {
+    }
+
     [Fact]
     public void ReportFileComesFromTheConcreteClassAndIsRequired()
     {
         Assert.Equal("Sales.trdp", new SalesReport().ReportFile);
+        Assert.Equal("Sales.trdp", new MonthlySalesReport().ReportFile);
+        Assert.Contains(new StockReport().ReportFile, new[] { "Stock.trdp", "StockByRegion.trdp" });
         Assert.Throws<NullReferenceException>(() => new UntaggedReport().ReportFile);
     }
 

@@ -3,7 +3,7 @@
  */
 namespace Talrenia.TelerikReporting.Reports;
 
-[AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
+[AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = true)]
 public class ReportAttribute : Attribute
 {
     public string ReportFile { get; set; }

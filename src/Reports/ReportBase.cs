@@ -19,10 +19,9 @@ public abstract class ReportBase
     {
         get
         {
-            // GetType() returns the concrete subclass. The attribute is not inherited, so each
-            // subclass must carry its own Report attribute, or reportAttribute is null and the
-            // next line throws.
-            var reportAttribute = GetType().GetCustomAttribute<ReportAttribute>() as ReportAttribute;
+            // GetType() returns the concrete subclass. Its own Report attribute comes first, then
+            // those it inherits; a class with none has a null reportAttribute and the next line throws.
+            var reportAttribute = GetType().GetCustomAttributes<ReportAttribute>().FirstOrDefault() as ReportAttribute;
             return reportAttribute.ReportFile;
         }
     }
