@@ -21,7 +21,7 @@ public abstract class ReportBase
         {
             // GetType() returns the concrete subclass. Its own Report attribute comes first, then
             // those it inherits; a class with none has a null reportAttribute and the next line throws.
-            var reportAttribute = GetType().GetCustomAttributes<ReportAttribute>().FirstOrDefault() as ReportAttribute;
+            var reportAttribute = GetType().GetCustomAttributes<ReportAttribute>().FirstOrDefault();
             return reportAttribute.ReportFile;
         }
     }
